@@ -1,0 +1,50 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Frost Horse boss. Casts Charge on most cycles.
+/// </summary>
+public class FrostHorseAbility : MonoBehaviour, IHasActive
+{
+    private float offset;
+
+    private StoryFoeProperty storyFoeProperty;
+
+    private void Awake()
+    {
+        storyFoeProperty = GetComponent<StoryFoeProperty>();
+        offset = storyFoeProperty.offset;
+        Random.InitState((int)System.DateTime.Now.Ticks);
+    }
+
+    private void OnEnable()
+    {
+        if (storyFoeProperty.State == StoryFoeProperty.STATE.USED)
+        {
+            StartCoroutine(SpellCastRoll());
+        }
+    }
+
+    private void OnDisable()
+    {
+        StopCoroutine(SpellCastRoll());
+    }
+
+    private IEnumerator SpellCastRoll()
+    {
+        while (this.gameObject.activeInHierarchy)
+        {
+            yield return new WaitForSeconds(Spell.a_Charge.castingTime * Random.Range(2.25f, 2.5f));
+            // The roll is 1..9, so Charge is cast on 8 of 9 cycles.
+            if (Random.Range(1, 10) <= 8)
+            {
+                CastingSliderController.instance.SpellCast(Spell.a_Charge, transform, offset, AttachActiveEvent);
+            }
+        }
+    }
+
+    public void AttachActiveEvent()
+    {
+        PlayerStatus.instance.Charge(transform);
+    }
+}

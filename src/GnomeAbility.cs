@@ -1,0 +1,50 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Gnome boss. Summons a lesser gnome every cycle through SummonHelper.
+/// </summary>
+public class GnomeAbility : MonoBehaviour, IHasActive
+{
+    private float offset;
+
+    private StoryFoeProperty storyFoeProperty;
+
+    private void Awake()
+    {
+        storyFoeProperty = GetComponent<StoryFoeProperty>();
+        offset = storyFoeProperty.offset;
+        Random.InitState((int)System.DateTime.Now.Ticks);
+    }
+
+    private void OnEnable()
+    {
+        if (storyFoeProperty.State == StoryFoeProperty.STATE.USED)
+        {
+            StartCoroutine(SpellCastRoll());
+        }
+    }
+
+    private void OnDisable()
+    {
+        StopCoroutine(SpellCastRoll());
+    }
+
+    private IEnumerator SpellCastRoll()
+    {
+        while (this.gameObject.activeInHierarchy)
+        {
+            yield return new WaitForSeconds(Spell.a_Summon_LesserGnome.castingTime * Random.Range(2.25f, 2.5f));
+            // The roll is 1..9, so a summon is cast every cycle.
+            if (Random.Range(1, 10) <= 10)
+            {
+                CastingSliderController.instance.SpellCast(Spell.a_Summon_LesserGnome, transform, offset, AttachActiveEvent);
+            }
+        }
+    }
+
+    public void AttachActiveEvent()
+    {
+        SummonHelper.instance.LesserGnome();
+    }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Implementers expose AttachActiveEvent to hook up their activation handling.
+/// </summary>
+public interface IHasActive
+{
+    void AttachActiveEvent();
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Korean shows logos[0], every other language logos[1]; the array needs at least two sprites.
+/// </summary>
+public class LogoManager : MonoBehaviour
+{
+    Image image;
+
+    public Sprite[] logos;
+
+    private void Start()
+    {
+        image = GetComponent<Image>();
+
+        int result = PrefManager.instance.GetLanguage();
+
+        if (result == (int)Localizations.LANGUAGE.KR)
+            image.sprite = logos[0];
+        else
+            image.sprite = logos[1];
+    }
+}
