@@ -22,6 +22,16 @@ public class Localizations : MonoBehaviour
         SAY
     }
     /// <summary>
+    /// Languages in the order of the saved index.
+    /// </summary>
+    public enum LANGUAGE
+    {
+        KR,
+        EN,
+        JP,
+        CN
+    }
+    /// <summary>
     /// Set by the first instance to run Awake. Later instances keep their own tables but never
     /// replace this reference.
     /// </summary>
@@ -432,19 +442,19 @@ public class Localizations : MonoBehaviour
     /// </summary>
     public void CheckUsersLanguage()
     {
-        if (PrefManager.instance.GetLanguage() == (int)Language.LANGUAGE.KOREAN)
+        if (PrefManager.instance.GetLanguage() == (int)LANGUAGE.KR)
         {
             FillDictionaryKR();
         }
-        else if (PrefManager.instance.GetLanguage() == (int)Language.LANGUAGE.ENGLISH)
+        else if (PrefManager.instance.GetLanguage() == (int)LANGUAGE.EN)
         {
             FillDictionaryEN();
         }
-        else if (PrefManager.instance.GetLanguage() == (int)Language.LANGUAGE.JAPANESE)
+        else if (PrefManager.instance.GetLanguage() == (int)LANGUAGE.JP)
         {
             FillDictionaryJP();
         }
-        else if (PrefManager.instance.GetLanguage() == (int)Language.LANGUAGE.CHINESE_T)
+        else if (PrefManager.instance.GetLanguage() == (int)LANGUAGE.CN)
         {
             FillDictionaryCN();
         }
@@ -823,7 +833,7 @@ public class Localizations : MonoBehaviour
 
     
     /// <summary>
-    /// Traditional Chinese fill, chosen by LANGUAGE.CHINESE_T. It has no entries for s_slow,
+    /// Traditional Chinese fill, chosen by LANGUAGE.CN. It has no entries for s_slow,
     /// s_weakness, s_confuse or s_poison, so a TYPE.UI lookup of those keys throws under this
     /// language.
     /// </summary>

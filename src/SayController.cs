@@ -32,7 +32,7 @@ public class SayController : MonoBehaviour
         say.transform.position = _target.position;
         // The greeting depends on the current map. A map with no branch here keeps the previous
         // text, but the bubble is still shown.
-        if (StoryFoeGenerator.instance.emap == StoryFoeGenerator.EMAP.BANDIT)
+        if (StoryFoeGenerator.instance.emap == StoryFoeGenerator.EMAP.MIDGAR)
         {
             sayText.text = Localizations.instance.GetBanditHello();
         }
@@ -73,7 +73,7 @@ public class SayController : MonoBehaviour
         if (isUsing)
             return;
         say.transform.position = _target.position;
-        if (StoryFoeGenerator.instance.emap == StoryFoeGenerator.EMAP.BANDIT)
+        if (StoryFoeGenerator.instance.emap == StoryFoeGenerator.EMAP.MIDGAR)
         {
             sayText.text = Localizations.instance.GetBanditSay();
         }

@@ -30,8 +30,8 @@ public class SnowyWolfAbility : MonoBehaviour, IHasActive {
     {
         while (gameObject.activeInHierarchy)
         {
-            // r is 11–19 because the maximum is excluded. That decides which branch runs.
-            int r = Random.Range(11, 20);
+            // r is 1–9 because the maximum is excluded: 1–5 casts Freeze, 6–9 Howling.
+            int r = Random.Range(1, 10);
             if (r <= 5)
             {
                 yield return new WaitForSeconds(Spell.a_Freeze.castingTime * Random.Range(2.25f, 2.5f));
