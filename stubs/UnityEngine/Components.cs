@@ -230,14 +230,10 @@ namespace UnityEngine
     {
         internal static readonly HashSet<(Collider2D, Collider2D)> touching = new HashSet<(Collider2D, Collider2D)>();
 
-        /// <summary>With a zero direction: the active collider whose bounds hold the point.</summary>
+        /// <summary>With a zero direction: the first active collider, in the order they were made, whose bounds hold the point.</summary>
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction)
         {
-            var hit = new RaycastHit2D();
-            foreach (Collider2D c in Object.FindObjectsOfType<Collider2D>())
-                if (c.enabledState && c.bounds.Contains(origin))
-                    hit.collider = c;
-            return hit;
+            return new RaycastHit2D { collider = System.Array.Find(Object.FindObjectsOfType<Collider2D>(), c => c.enabledState && c.bounds.Contains(origin)) };
         }
 
         /// <summary>OnTriggerEnter2D goes to both objects when two active colliders start to overlap.</summary>

@@ -7,8 +7,9 @@ using System.Reflection;
 namespace UnityEngine
 {
     /// <summary>
-    /// Runs frames of a fixed step (1/60 s, times Time.timeScale) in the engine's order: Start,
-    /// FixedUpdate and triggers, Update, coroutines, animations, end of frame, then a scene load.
+    /// Runs frames of a fixed step (1/60 s, times Time.timeScale) in the engine's order: a scene
+    /// load asked for in the frame before, Start, FixedUpdate and triggers, Update, coroutines,
+    /// animations, end of frame.
     /// </summary>
     public static class Engine
     {
@@ -35,6 +36,8 @@ namespace UnityEngine
 
         public static void Step()
         {
+            if (sceneToLoad != null)
+                LoadPending();
             frame++;
             float dt = frameTime * Time.timeScale;
             Time.deltaTime = dt;
@@ -59,8 +62,6 @@ namespace UnityEngine
             RunCoroutines(true);
             inEndOfFrame = false;
             Input.EndFrame();
-            if (sceneToLoad != null)
-                LoadPending();
         }
 
         static void Send(Func<Component, bool> when, Action<Component> action)

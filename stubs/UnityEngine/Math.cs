@@ -36,11 +36,6 @@ namespace UnityEngine
         {
             return new Vector2(v.x, v.y);
         }
-
-        public override string ToString()
-        {
-            return "(" + x.ToString("0.00") + ", " + y.ToString("0.00") + ")";
-        }
     }
 
     public struct Vector3

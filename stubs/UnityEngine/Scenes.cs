@@ -11,7 +11,7 @@ namespace UnityEngine.SceneManagement
             Engine.scenes[sceneName] = build;
         }
 
-        /// <summary>At the end of the frame the current scene's objects go and the named scene is built.</summary>
+        /// <summary>Before the next frame the current scene's objects go and the named scene is built.</summary>
         public static void LoadScene(string sceneName)
         {
             Engine.sceneToLoad = sceneName;
