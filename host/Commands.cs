@@ -24,12 +24,17 @@ public static class Commands
         Application.quitting += Quit;
         SceneManager.LoadScene("Menu");
         Engine.Step();
-        Engine.Step();
     }
 
     static void Quit()
     {
         quit = true;
+    }
+
+    /// <summary>While the fader's canvas takes the clicks (a fade runs), nothing under it is pressed.</summary>
+    static bool Fading()
+    {
+        return Array.Exists(UnityEngine.Object.FindObjectsOfType<GraphicRaycaster>(), r => r.enabled);
     }
 
     public static string Run(string line)
@@ -52,6 +57,8 @@ public static class Commands
                     return "no button " + name;
                 if (!button.interactable)
                     return name + " is not interactable";
+                if (Fading())
+                    return "the screen is fading: " + name + " was not pressed";
                 button.onClick.Invoke();
                 Engine.Step();
                 return "clicked " + name;
@@ -59,6 +66,8 @@ public static class Commands
                 Toggle toggle = GameObject.Find(name)?.GetComponent<Toggle>();
                 if (toggle == null)
                     return "no toggle " + name;
+                if (Fading())
+                    return "the screen is fading: " + name + " was not pressed";
                 toggle.isOn = !toggle.isOn;
                 Engine.Step();
                 return name + (toggle.isOn ? " on" : " off");

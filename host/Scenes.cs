@@ -300,7 +300,7 @@ public static class Scenes
         string[] effectKeys = { "s_stun", "s_freeze", "s_blind", "s_hex", "s_threatened", "s_burned", "s_plague" };
         for (int i = 0; i < effectNames.Length; i++)
         {
-            Slider slider = Make<Slider>(effectKeys[i].Substring(2), status.transform, false);
+            Slider slider = Make<Slider>(effectNames[i], status.transform, false);
             Label(effectKeys[i], slider.transform);
             typeof(StatusSliderController).GetField(effectNames[i]).SetValue(status, slider);
             typeof(StatusSliderController).GetField(effectNames[i] + "Event").SetValue(status, slider.gameObject.AddComponent<StatusSliderOnEnable>());
