@@ -185,7 +185,7 @@ public static class Scenes
 
         menu.credit = Make("CreditPanel", null, false);
         Label("menu_credit", menu.credit.transform);
-        MakeButton("CloseCredit", menu.credit.transform, null, "menu_back").gameObject.AddComponent<UICloseHelper>();
+        MakeButton("CloseCredit", menu.credit.transform, null).gameObject.AddComponent<UICloseHelper>();
     }
 
     static void CutScene()

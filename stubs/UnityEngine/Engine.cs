@@ -27,13 +27,6 @@ namespace UnityEngine
         static bool inEndOfFrame;
         static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
 
-        /// <summary>Runs as many frames as make up that many seconds.</summary>
-        public static void Run(float seconds)
-        {
-            for (int i = 0, n = (int)Math.Round(seconds / frameTime); i < n; i++)
-                Step();
-        }
-
         public static void Step()
         {
             if (sceneToLoad != null)
