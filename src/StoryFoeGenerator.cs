@@ -280,9 +280,12 @@ public class StoryFoeGenerator : MonoBehaviour
 
     /// <summary>
     /// Applies one tap to the current target of whichever list is active, normal foes or bosses.
+    /// A hit lands only while a fight runs, so nothing dies while it slides in.
     /// </summary>
     public void DamageCurrentTarget()
     {
+        if (!GameManager.instance.IsStart)
+            return;
         try
         {
             if (isBossing)
@@ -741,19 +744,17 @@ public class StoryFoeGenerator : MonoBehaviour
 
     /// <summary>
     /// Each layout lerps from an off-screen origin to its slot over 1.5 s. Counts other than 1 to 3
-    /// skip the slide. The wave is kept apart from the list, so a foe killed while it slides in
-    /// leaves the slide, and the wave's count, going.
+    /// skip the slide.
     /// </summary>
     IEnumerator FoeStartPositionSetter(int listCount)
     {
-        List<StoryFoeProperty> wave = new List<StoryFoeProperty>(currentFoeProperties);
         float t = 0;
         if (listCount == 1)
         {
             while (t < 1.5f)
             {
                 t += Time.deltaTime;
-                wave[0].transform.position = Vector3.Lerp(pos1For1Origin, pos1For1, t / 1.5f);
+                currentFoeProperties[0].transform.position = Vector3.Lerp(pos1For1Origin, pos1For1, t / 1.5f);
                 
                 yield return 0;
             }
@@ -763,8 +764,8 @@ public class StoryFoeGenerator : MonoBehaviour
             while (t < 1.5f)
             {
                 t += Time.deltaTime;
-                wave[0].transform.position = Vector3.Lerp(pos1For2Origin, pos1For2, t / 1.5f);
-                wave[1].transform.position = Vector3.Lerp(pos2For2Origin, pos2For2, t / 1.5f);
+                currentFoeProperties[0].transform.position = Vector3.Lerp(pos1For2Origin, pos1For2, t / 1.5f);
+                currentFoeProperties[1].transform.position = Vector3.Lerp(pos2For2Origin, pos2For2, t / 1.5f);
 
                 yield return 0;
             }
@@ -774,9 +775,9 @@ public class StoryFoeGenerator : MonoBehaviour
             while (t < 1.5f)
             {
                 t += Time.deltaTime;
-                wave[0].transform.position = Vector3.Lerp(pos1For3Origin, pos1For3, t / 1.5f);
-                wave[1].transform.position = Vector3.Lerp(pos2For3Origin, pos2For3, t / 1.5f);
-                wave[2].transform.position = Vector3.Lerp(pos3For3Origin, pos3For3, t / 1.5f);
+                currentFoeProperties[0].transform.position = Vector3.Lerp(pos1For3Origin, pos1For3, t / 1.5f);
+                currentFoeProperties[1].transform.position = Vector3.Lerp(pos2For3Origin, pos2For3, t / 1.5f);
+                currentFoeProperties[2].transform.position = Vector3.Lerp(pos3For3Origin, pos3For3, t / 1.5f);
 
                 yield return 0;
             }

@@ -205,14 +205,12 @@ public class GameTests
     [Fact]
     public void ABossIsWarnedOfSpeaksDiesToStoryAndOpensTheNextRealm()
     {
-        Continue(0, physLevels: 40);
+        Continue(0, physLevels: 40, rateLevels: 20);
         Generator.CurrentLevel = 4;
         Until(() => Shown("BossWarning"), 30, "the boss warning");
         Assert.Equal(Localizations.instance.GetLocalText("bandit", Localizations.TYPE.UI), Text("BossTip"));
-        Click("StopAttack");
         Until(() => Shown("bandit(Clone)") && Shown("Say"), 10, "the bandit's greeting");
         Assert.False(string.IsNullOrEmpty(Text("SayText")));
-        Click("StopAttack");
 
         Until(() => Shown("CombatDialogue"), 60, "the story after the boss's death");
         Assert.Equal(1, PrefManager.instance.GetCurrentMap());

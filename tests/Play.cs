@@ -94,7 +94,7 @@ static class Play
     }
 
     /// <summary>A saved game after the tutorial, continued from the menu: class 0 STR, 1 DEX, 2 INT.</summary>
-    public static void Continue(int keystone, int map = 0, int physLevels = 0)
+    public static void Continue(int keystone, int map = 0, int physLevels = 0, int rateLevels = 0)
     {
         Fresh();
         PrefManager.instance.ConfirmKeystone(keystone);
@@ -102,6 +102,8 @@ static class Play
         PrefManager.instance.SetCurrentMap(map);
         for (int i = 0; i < physLevels; i++)
             PrefManager.instance.UpgradeSetPhys(PrefManager.UPGRADE_TYPE.ONE);
+        for (int i = 0; i < rateLevels; i++)
+            PrefManager.instance.UpgradeSetRate(PrefManager.UPGRADE_TYPE.ONE);
         Commands.Start();
         Click("Continue");
         Until(() => Shown("StoryFoeGenerator"), 10, "the game scene");

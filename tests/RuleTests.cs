@@ -102,11 +102,28 @@ public class RuleTests
     }
 
     [Fact]
-    public void WavesStillCountWhenTheirFoesDieWhileSlidingIn()
+    public void AStrongHerosFloorTakesTwoWaves_ItsPanelHoldsTheTimeBarFull()
     {
-        Continue(0, physLevels: 40);
-        Until(() => Shown("AdvStatPanel"), 60, "the end of the floor");
-        Assert.Equal(1, PrefManager.instance.GetRunePref());
+        Continue(0, physLevels: 60, rateLevels: 20);
+        Slider time = Get<Slider>("TimeSlider");
+        for (int floor = 1; floor <= 3; floor++)
+        {
+            int waves = 0;
+            bool fighting = false;
+            for (float t = 0; !Shown("AdvStatPanel"); t += Engine.frameTime)
+            {
+                Assert.True(t < 60, "no end of floor " + floor);
+                if (GameManager.instance.IsStart && !fighting)
+                    waves++;
+                fighting = GameManager.instance.IsStart;
+                Wait(Engine.frameTime);
+            }
+            Assert.Equal(2, waves);
+            Assert.Equal(floor, PrefManager.instance.GetRunePref());
+            Wait(3);
+            Assert.Equal(time.maxValue, time.value);
+            Click("ToNextLevel");
+        }
     }
 
     [Fact]
