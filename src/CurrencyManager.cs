@@ -42,8 +42,12 @@ public class CurrencyManager : MonoBehaviour
         UpdateGoldText();
     }
 
+    /// <summary>
+    /// Shows the gold, and has the upgrade buttons follow it.
+    /// </summary>
     void UpdateGoldText()
     {
         goldText.text = PrefManager.instance.GetGoldPref().ToString();
+        UpgradeUIController.instance.Init();
     }
 }

@@ -157,17 +157,23 @@ public class GameTests
         Continue(0);
         Click("StopAttack");
         Wait(1);
-        PrefManager.instance.PlusGold(100 - PrefManager.instance.GetGoldPref());
+        PrefManager.instance.PlusGold(39 - PrefManager.instance.GetGoldPref());
         Assert.Equal("str_icon", Get<Image>("ClassIcon").sprite.name);
 
         Click("Upgrade");
         Assert.Equal("7", Text("t_PhysCost"));
         Assert.Equal("UpgradeRate is not interactable", Run("click UpgradeRate"));
         Click("UpgradePhys");
-        Assert.Equal(93, PrefManager.instance.GetGoldPref());
-        Assert.Equal("93", Text("Gold"));
+        Assert.Equal(32, PrefManager.instance.GetGoldPref());
+        Assert.Equal("32", Text("Gold"));
         Assert.Equal("14", Text("t_PhysCost"));
         Assert.EndsWith("2", Text("t_PhysLevel"));
+        Click("UpgradeCritMod");
+        Assert.Equal(7, PrefManager.instance.GetGoldPref());
+        Assert.Equal("UpgradePhys is not interactable", Run("click UpgradePhys"));
+        Click("StopAttack");
+        Until(() => Get<Button>("UpgradePhys").interactable, 30, "kills paying for the next level");
+        Assert.True(PrefManager.instance.GetGoldPref() >= 14);
 
         Click("Combat");
         Assert.False(Shown("UpgradeTab"));
