@@ -78,15 +78,16 @@ public class PlayerAttack : MonoBehaviour {
     }
 
     /// <summary>
-    /// Doubles attack speed for 2.5 seconds, then restores the saved rate; isRage makes an
-    /// overlapping start do nothing.
+    /// Doubles attack speed for 2.5 seconds, then restores the saved rate unless the attack was
+    /// stopped meanwhile; isRage makes an overlapping start do nothing.
     /// </summary>
     IEnumerator Rage() {
         if (!isRage) {
             isRage = true;
             animAttackSpeed.speed = PrefManager.instance.StatGetAttackRate() * 2;
             yield return new WaitForSeconds(2.5f);
-            animAttackSpeed.speed = PrefManager.instance.StatGetAttackRate();
+            if (!isStop)
+                animAttackSpeed.speed = PrefManager.instance.StatGetAttackRate();
             isRage = false;
         }       
     }

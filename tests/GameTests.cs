@@ -108,19 +108,27 @@ public class GameTests
     }
 
     [Fact]
-    public void TappingAProjectileInItsWindowCancelsTheSpellAndEnrages()
+    public void TappingAProjectileInItsWindowCancelsTheSpellAndEnrages_AStopDuringTheRageHolds()
     {
         Continue(1);
         Spawn(Generator.midgarFoePrefabs[3], 100000);
         // An open projectile that is not about to reach the hero in the tap's own frame.
         CastingObjectHelper Open() => Array.Find(CastingObjectController.instance.castHelper,
             h => h.click.activeInHierarchy && h.transform.position.x > h.target.position.x + 1);
-        Until(() => Open() != null, 30, "a projectile's tap window");
+        Until(() => Open() != null && GameManager.instance.IsStart, 30, "a projectile's tap window in a fight");
         string name = Open().name;
 
         Assert.Equal("tapped " + name, Run("tap " + name));
         Assert.False(Shown(name));
         Assert.Equal(PrefManager.instance.StatGetAttackRate() * 2, PlayerAttack.instance.animAttackSpeed.speed);
+
+        Click("StopAttack");
+        StoryFoeProperty target = Generator.currentFoeProperties[Generator.TargetIndex];
+        float health = target.Health;
+        Wait(5);
+        Assert.True(target.Health >= health, "the stopped hero hit his target after the rage");
+        Click("StopAttack");
+        Until(() => target.Health < health, 10, "the hero's attack once resumed");
     }
 
     [Fact]
