@@ -10,6 +10,7 @@ public class BaldrAbility : MonoBehaviour
     private float offset;
 
     private StoryFoeProperty storyFoeProperty;
+    private Coroutine spellCastRoll;
 
     private void Awake()
     {
@@ -58,7 +59,7 @@ public class BaldrAbility : MonoBehaviour
     {
         if (storyFoeProperty.State == StoryFoeProperty.STATE.USED)
         {
-            StartCoroutine(SpellCastRoll());
+            spellCastRoll = StartCoroutine(SpellCastRoll());
         }
         HelAbility.instance.isBaldrAlive = true;
         HelAbility.instance.Invulize();
@@ -67,7 +68,8 @@ public class BaldrAbility : MonoBehaviour
     private void OnDisable()
     {
         // OnDisable clears Hel's invulnerability and calls FullTimeUp on the TimeManager.
-        StopCoroutine(SpellCastRoll());
+        if (spellCastRoll != null)
+            StopCoroutine(spellCastRoll);
         HelAbility.instance.isBaldrAlive = false;
         TimeManager.instance.FullTimeUp();
         HelAbility.instance.Vulize();

@@ -9,6 +9,7 @@ public class BaldrFakeAbility : MonoBehaviour
     private float offset;
 
     private StoryFoeProperty storyFoeProperty;
+    private Coroutine spellCastRoll;
 
     private void Awake()
     {
@@ -43,12 +44,13 @@ public class BaldrFakeAbility : MonoBehaviour
     {
         if (storyFoeProperty.State == StoryFoeProperty.STATE.USED)
         {
-            StartCoroutine(SpellCastRoll());
+            spellCastRoll = StartCoroutine(SpellCastRoll());
         }
     }
 
     private void OnDisable()
     {
-        StopCoroutine(SpellCastRoll());
+        if (spellCastRoll != null)
+            StopCoroutine(spellCastRoll);
     }
 }

@@ -9,6 +9,7 @@ public class BearAbility : MonoBehaviour, IHasActive
     private float offset;
 
     private StoryFoeProperty storyFoeProperty;
+    private Coroutine spellCastRoll;
 
     private void Awake()
     {
@@ -21,13 +22,14 @@ public class BearAbility : MonoBehaviour, IHasActive
     {
         if (storyFoeProperty.State == StoryFoeProperty.STATE.USED)
         {
-            StartCoroutine(SpellCastRoll());
+            spellCastRoll = StartCoroutine(SpellCastRoll());
         }
     }
 
     private void OnDisable()
     {
-        StopCoroutine(SpellCastRoll());
+        if (spellCastRoll != null)
+            StopCoroutine(spellCastRoll);
     }
 
     private IEnumerator SpellCastRoll()

@@ -12,6 +12,7 @@ public class ChickenAbility : MonoBehaviour, IHasActive
     private float summonOffset;
 
     private StoryFoeProperty storyFoeProperty;
+    private Coroutine spellCastRoll;
 
     private void Awake()
     {
@@ -26,13 +27,14 @@ public class ChickenAbility : MonoBehaviour, IHasActive
         summonOffset -= 0.1f;
         if (storyFoeProperty.State == StoryFoeProperty.STATE.USED)
         {
-            StartCoroutine(SpellCastRoll());
+            spellCastRoll = StartCoroutine(SpellCastRoll());
         }
     }
 
     private void OnDisable()
     {
-        StopCoroutine(SpellCastRoll());
+        if (spellCastRoll != null)
+            StopCoroutine(spellCastRoll);
     }
 
     private IEnumerator SpellCastRoll()

@@ -19,6 +19,7 @@ public class DrownedBodyAbility : MonoBehaviour
     private float offset;
 
     private StoryFoeProperty storyFoeProperty;
+    private Coroutine spellCastRoll;
 
     private void Awake()
     {
@@ -31,7 +32,7 @@ public class DrownedBodyAbility : MonoBehaviour
     {
         if (storyFoeProperty.State == StoryFoeProperty.STATE.USED)
         {
-            StartCoroutine(SpellCastRoll());
+            spellCastRoll = StartCoroutine(SpellCastRoll());
             // Clears the flag so a newly enabled boss can revive again.
             isRevived = false;
         }
@@ -51,7 +52,7 @@ public class DrownedBodyAbility : MonoBehaviour
                 // Setting isRevived here keeps the revive from being recast on later frames while
                 // health stays low.
                 isRevived = true;
-                StopCoroutine(SpellCastRoll());
+                StopCoroutine(spellCastRoll);
                 CastingSliderController.instance.SpellCast(Spell.a_Revive, transform, offset, AttachActiveEventTwo);
             }
         }
@@ -59,7 +60,8 @@ public class DrownedBodyAbility : MonoBehaviour
 
     private void OnDisable()
     {
-        StopCoroutine(SpellCastRoll());
+        if (spellCastRoll != null)
+            StopCoroutine(spellCastRoll);
     }
 
     private IEnumerator SpellCastRoll()

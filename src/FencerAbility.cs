@@ -12,6 +12,7 @@ public class FencerAbility : MonoBehaviour, IHasActive
     private float offset;
 
     private StoryFoeProperty storyFoeProperty;
+    private Coroutine spellCastRoll;
 
     private void Awake()
     {
@@ -26,14 +27,15 @@ public class FencerAbility : MonoBehaviour, IHasActive
         storyFoeProperty.OnAttackOptions += Swift;
         if (storyFoeProperty.State == StoryFoeProperty.STATE.USED)
         {
-            StartCoroutine(SpellCastRoll());
+            spellCastRoll = StartCoroutine(SpellCastRoll());
         }
     }
 
     private void OnDisable()
     {
         storyFoeProperty.OnAttackOptions -= Swift;
-        StopCoroutine(SpellCastRoll());
+        if (spellCastRoll != null)
+            StopCoroutine(spellCastRoll);
     }
 
     private IEnumerator SpellCastRoll()

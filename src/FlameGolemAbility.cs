@@ -9,6 +9,7 @@ public class FlameGolemAbility : MonoBehaviour
     private float offset;
 
     private StoryFoeProperty storyFoeProperty;
+    private Coroutine spellCastRoll;
 
     private void Awake()
     {
@@ -21,7 +22,7 @@ public class FlameGolemAbility : MonoBehaviour
     {
         if (storyFoeProperty.State == StoryFoeProperty.STATE.USED)
         {
-            StartCoroutine(SpellCastRoll());
+            spellCastRoll = StartCoroutine(SpellCastRoll());
         }
     }
 
@@ -43,7 +44,8 @@ public class FlameGolemAbility : MonoBehaviour
     {
         // Heals the remaining foes before stopping the cast loop.
         OnRevenger();
-        StopCoroutine(SpellCastRoll());
+        if (spellCastRoll != null)
+            StopCoroutine(spellCastRoll);
     }
 
     private IEnumerator SpellCastRoll()

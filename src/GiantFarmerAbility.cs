@@ -10,6 +10,7 @@ public class GiantFarmerAbility : MonoBehaviour, IHasActive
 {
     private float offset;
     private StoryFoeProperty storyFoeProperty;
+    private Coroutine spellCastRoll;
 
     private void Awake()
     {
@@ -71,7 +72,7 @@ public class GiantFarmerAbility : MonoBehaviour, IHasActive
     {
         if (storyFoeProperty.State == StoryFoeProperty.STATE.USED)
         {
-            StartCoroutine(SpellCastRoll());
+            spellCastRoll = StartCoroutine(SpellCastRoll());
         }
     }
 
@@ -93,7 +94,8 @@ public class GiantFarmerAbility : MonoBehaviour, IHasActive
     {
         // Stops casting first so no new banner lands after the reset. The reset then happens
         // before the other foes are healed.
-        StopCoroutine(SpellCastRoll());
+        if (spellCastRoll != null)
+            StopCoroutine(spellCastRoll);
         OffBuffBanner();
         OnRevenger();
     }

@@ -9,6 +9,7 @@ public class GiantWarriorAbility : MonoBehaviour, IHasActive
     private float offset;
 
     private StoryFoeProperty storyFoeProperty;
+    private Coroutine spellCastRoll;
     private void Awake()
     {
         storyFoeProperty = GetComponent<StoryFoeProperty>();
@@ -20,13 +21,14 @@ public class GiantWarriorAbility : MonoBehaviour, IHasActive
     {
         if (storyFoeProperty.State == StoryFoeProperty.STATE.USED)
         {
-            StartCoroutine(SpellCastRoll());
+            spellCastRoll = StartCoroutine(SpellCastRoll());
         }
     }
 
     private void OnDisable()
     {
-        StopCoroutine(SpellCastRoll());
+        if (spellCastRoll != null)
+            StopCoroutine(spellCastRoll);
     }
 
     private IEnumerator SpellCastRoll()

@@ -13,6 +13,7 @@ public class HelAbility : MonoBehaviour
     private SpriteRenderer sprr;
     private float offset;
     private StoryFoeProperty storyFoeProperty;
+    private Coroutine spellCastRoll;
     private void Awake()
     {
         // If there is not already an instance of HelAbility, set it to this
@@ -84,14 +85,15 @@ public class HelAbility : MonoBehaviour
         // The cast loop and the threat start only for a foe in the USED state.
         if (storyFoeProperty.State == StoryFoeProperty.STATE.USED)
         {
-            StartCoroutine(SpellCastRoll());
+            spellCastRoll = StartCoroutine(SpellCastRoll());
             PlayerStatus.instance.UberThreat();
         }
     }
 
     private void OnDisable()
     {
-        StopCoroutine(SpellCastRoll());
+        if (spellCastRoll != null)
+            StopCoroutine(spellCastRoll);
     }
     private IEnumerator SpellCastRoll()
     {

@@ -8,6 +8,7 @@ public class MagmaAbility : MonoBehaviour, IHasActive
 {
     private float offset;
     private StoryFoeProperty storyFoeProperty;
+    private Coroutine spellCastRoll;
     private void Awake()
     {
         storyFoeProperty = GetComponent<StoryFoeProperty>();
@@ -19,13 +20,14 @@ public class MagmaAbility : MonoBehaviour, IHasActive
     {
         if (storyFoeProperty.State == StoryFoeProperty.STATE.USED)
         {
-            StartCoroutine(SpellCastRoll());
+            spellCastRoll = StartCoroutine(SpellCastRoll());
         }
     }
 
     private void OnDisable()
     {
-        StopCoroutine(SpellCastRoll());
+        if (spellCastRoll != null)
+            StopCoroutine(spellCastRoll);
     }
     private IEnumerator SpellCastRoll()
     {

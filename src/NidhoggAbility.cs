@@ -7,6 +7,7 @@ using UnityEngine;
 public class NidhoggAbility : MonoBehaviour {
     private float offset;
     private StoryFoeProperty storyFoeProperty;
+    private Coroutine spellCastRoll;
     private void Awake()
     {
         storyFoeProperty = GetComponent<StoryFoeProperty>();
@@ -18,14 +19,15 @@ public class NidhoggAbility : MonoBehaviour {
     {
         if (storyFoeProperty.State == StoryFoeProperty.STATE.USED)
         {
-            StartCoroutine(SpellCastRoll());
+            spellCastRoll = StartCoroutine(SpellCastRoll());
             PlayerStatus.instance.UberPlague();
         }
     }
 
     private void OnDisable()
     {
-        StopCoroutine(SpellCastRoll());
+        if (spellCastRoll != null)
+            StopCoroutine(spellCastRoll);
     }
     private IEnumerator SpellCastRoll()
     {

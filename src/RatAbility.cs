@@ -7,6 +7,7 @@ using UnityEngine;
 public class RatAbility : MonoBehaviour, IHasActive {
     private float offset;
     private StoryFoeProperty storyFoeProperty;
+    private Coroutine spellCastRoll;
     private void Awake()
     {
         storyFoeProperty = GetComponent<StoryFoeProperty>();
@@ -18,13 +19,14 @@ public class RatAbility : MonoBehaviour, IHasActive {
     {
         if (storyFoeProperty.State == StoryFoeProperty.STATE.USED)
         {
-            StartCoroutine(SpellCastRoll());
+            spellCastRoll = StartCoroutine(SpellCastRoll());
         }
     }
 
     private void OnDisable()
     {
-        StopCoroutine(SpellCastRoll());
+        if (spellCastRoll != null)
+            StopCoroutine(spellCastRoll);
     }
     private IEnumerator SpellCastRoll()
     {

@@ -8,6 +8,7 @@ using UnityEngine;
 public class ShamonAbility : MonoBehaviour, IHasActive {
     private float offset;
     private StoryFoeProperty storyFoeProperty;
+    private Coroutine spellCastRoll;
     private void Awake()
     {
         storyFoeProperty = GetComponent<StoryFoeProperty>();
@@ -19,7 +20,7 @@ public class ShamonAbility : MonoBehaviour, IHasActive {
     {
         if (storyFoeProperty.State == StoryFoeProperty.STATE.USED)
         {
-            StartCoroutine(SpellCastRoll());
+            spellCastRoll = StartCoroutine(SpellCastRoll());
         }
     }
 
@@ -65,7 +66,8 @@ public class ShamonAbility : MonoBehaviour, IHasActive {
     }
     private void OnDisable()
     {
-        StopCoroutine(SpellCastRoll());
+        if (spellCastRoll != null)
+            StopCoroutine(spellCastRoll);
         // Runs after stopping the cast loop, so foes do not keep the banner after this foe is
         // gone.
         OffBuffBanner();

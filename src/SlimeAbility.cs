@@ -7,6 +7,7 @@ using UnityEngine;
 public class SlimeAbility : MonoBehaviour, IHasActive {
     private float offset;
     private StoryFoeProperty storyFoeProperty;
+    private Coroutine spellCastRoll;
     private void Awake()
     {
 
@@ -21,14 +22,15 @@ public class SlimeAbility : MonoBehaviour, IHasActive {
     {
         if (storyFoeProperty.State == StoryFoeProperty.STATE.USED)
         {
-            StartCoroutine(SpellCastRoll());
+            spellCastRoll = StartCoroutine(SpellCastRoll());
         }
     }
 
 
     private void OnDisable()
     {
-        StopCoroutine(SpellCastRoll());
+        if (spellCastRoll != null)
+            StopCoroutine(spellCastRoll);
     }
     private IEnumerator SpellCastRoll()
     {

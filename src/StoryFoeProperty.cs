@@ -26,6 +26,7 @@ public class StoryFoeProperty : MonoBehaviour
     }
 
     public STATE State;
+    private Coroutine bossSay;
 
     public FOE_TYPE FoeType;
 
@@ -324,7 +325,7 @@ public class StoryFoeProperty : MonoBehaviour
             StoryFoeGenerator.instance.AddFoeProperty(this);
             if (FoeType == FOE_TYPE.BOSS)
             {
-                StartCoroutine(BossSay());
+                bossSay = StartCoroutine(BossSay());
             }
         }
         else
@@ -347,7 +348,8 @@ public class StoryFoeProperty : MonoBehaviour
                 CurrencyManager.instance.FarmGold();
             }
 
-            StopCoroutine(BossSay());
+            if (bossSay != null)
+                StopCoroutine(bossSay);
 
         }
     }

@@ -12,6 +12,7 @@ public class SurtAbility : MonoBehaviour {
     /// </summary>
     [SerializeField] private float cooltimeMod = 1f;
     private StoryFoeProperty storyFoeProperty;
+    private Coroutine spellCastRoll;
     private const int swiftValue = 25;
 
     private void Awake()
@@ -27,7 +28,7 @@ public class SurtAbility : MonoBehaviour {
         storyFoeProperty.OnAttackOptions += Swift;
         if (storyFoeProperty.State == StoryFoeProperty.STATE.USED)
         {
-            StartCoroutine(SpellCastRoll());
+            spellCastRoll = StartCoroutine(SpellCastRoll());
             // isGoingHelheim stays false while Surt is active. It becomes true again in OnDisable.
             StoryFoeGenerator.instance.isGoingHelheim = false;
         }
@@ -63,7 +64,8 @@ public class SurtAbility : MonoBehaviour {
     private void OnDisable()
     {
         storyFoeProperty.OnAttackOptions -= Swift;
-        StopCoroutine(SpellCastRoll());
+        if (spellCastRoll != null)
+            StopCoroutine(spellCastRoll);
         StoryFoeGenerator.instance.isGoingHelheim = true;
     }
     private IEnumerator SpellCastRoll()

@@ -7,6 +7,7 @@ using UnityEngine;
 public class SwordAbility : MonoBehaviour, IHasActive {
     private float offset;
     private StoryFoeProperty storyFoeProperty;
+    private Coroutine spellCastRoll;
     private const int swiftValue = 12;
     private void Awake()
     {
@@ -21,12 +22,13 @@ public class SwordAbility : MonoBehaviour, IHasActive {
         {
             // Subscribed only when USED, matching the unsubscribe in OnDisable.
             storyFoeProperty.OnAttackOptions += Swift;
-            StartCoroutine(SpellCastRoll());
+            spellCastRoll = StartCoroutine(SpellCastRoll());
         }
     }
     private void OnDisable()
     {
-        StopCoroutine(SpellCastRoll());
+        if (spellCastRoll != null)
+            StopCoroutine(spellCastRoll);
         storyFoeProperty.OnAttackOptions -= Swift;
     }
     private IEnumerator SpellCastRoll()
