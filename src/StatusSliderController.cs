@@ -38,7 +38,7 @@ public class StatusSliderController : MonoBehaviour
 
     /// <summary>
     /// Values saved when an effect starts so the Off method can restore them; a second effect of
-    /// the same kind overwrites them.
+    /// the same kind while the first runs keeps them.
     /// </summary>
     float originTimeMod;
     float originPhysDmg;
@@ -125,8 +125,10 @@ public class StatusSliderController : MonoBehaviour
     /// </summary>
     public void OnFreeze()
     {
-        // Captured before the dodge roll, so it is overwritten even when the freeze is dodged.
-        originTimeMod = TimeManager.instance.timeMod;
+        // Captured only while no freeze runs, so a second or dodged freeze keeps the value to
+        // restore.
+        if (!freeze.gameObject.activeSelf)
+            originTimeMod = TimeManager.instance.timeMod;
         Debug.Log(originTimeMod);
 
         if (!spellDodge)
@@ -267,10 +269,13 @@ public class StatusSliderController : MonoBehaviour
     /// </summary>
     public void OnThreat()
     {
-        // Saved before the dodge roll; if a threat starts while one is active, the already-halved
-        // values become the ones restored, e.g. 1.0 -> 0.5 -> 0.25, and OffThreat returns 0.5.
-        originPhysDmg = PrefManager.instance.physCoef;
-        originElemDmg = PrefManager.instance.elemCoef;
+        // Saved only while no threat runs, so a second threat halves the same values and
+        // OffThreat restores the unthreatened ones.
+        if (!threat.gameObject.activeSelf)
+        {
+            originPhysDmg = PrefManager.instance.physCoef;
+            originElemDmg = PrefManager.instance.elemCoef;
+        }
 
         if (!spellDodge)
         {
@@ -313,8 +318,11 @@ public class StatusSliderController : MonoBehaviour
     /// </summary>
     public void OnUberThreat()
     {
-        originPhysDmg = PrefManager.instance.physCoef;
-        originElemDmg = PrefManager.instance.elemCoef;
+        if (!threat.gameObject.activeSelf)
+        {
+            originPhysDmg = PrefManager.instance.physCoef;
+            originElemDmg = PrefManager.instance.elemCoef;
+        }
 
         PrefManager.instance.physCoef = originPhysDmg * 0.5f;
         PrefManager.instance.elemCoef = originElemDmg * 0.5f;

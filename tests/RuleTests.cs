@@ -209,7 +209,7 @@ public class RuleTests
     }
 
     [Fact]
-    public void StatusEffects_FreezeStopsTime_ThreatHalvesDamage_BurnDoublesTheDrain_EachEndsWithItsBar()
+    public void StatusEffects_FreezeStopsTime_ThreatHalvesDamage_OnceWhenTheyOverlap_BurnDoublesTheDrain_EachEndsWithItsBar()
     {
         Continue(1, map: 1);
         Until(() => GameManager.instance.IsStart, 10, "the fight");
@@ -223,11 +223,14 @@ public class RuleTests
         float frozen = time.value;
         Wait(1);
         Assert.Equal(frozen, time.value);
-        Until(() => !Shown("freeze"), 2, "the freeze's end");
+        status.OnFreeze();
+        Until(() => !Shown("freeze"), 3, "the second freeze's end");
         Assert.Equal(0.9f, TimeManager.instance.timeMod);
         Assert.True(PlayerAttack.instance.playerAnimation.isPlaying);
 
         float phys = PrefManager.instance.StatGetPhysDamage();
+        status.OnThreat();
+        status.OnUberThreat();
         status.OnThreat();
         Assert.Equal(phys / 2, PrefManager.instance.StatGetPhysDamage());
         Until(() => !Shown("threat"), 3, "the threat's end");
