@@ -17,12 +17,15 @@ public class CastingSliderController : MonoBehaviour
 
     /// <summary>
     /// The casting-bar pool has three slots in rotation; with sliders and sliderComponent sharing
-    /// indices, a fourth cast takes over the first bar.
+    /// indices, a fourth cast takes over the first bar and cancels its spell.
     /// </summary>
     public void SpellCast(Spell.Spells _spell, Transform casterPosition, float offset, CastingSliderOnEnable.OnSpellDelegate _event) {
 
         AudioBGM.instance.PlaySpellCasting();
 
+        // A bar still counting down is halted first, so the spell it held is dropped.
+        if (sliders[index].gameObject.activeSelf)
+            sliderComponent[index].Hault();
         sliders[index].gameObject.SetActive(true);
 
         // The bar sits above the caster at 2.25 times the offset.
@@ -30,7 +33,7 @@ public class CastingSliderController : MonoBehaviour
         sliders[index].maxValue = _spell.castingTime;
         sliders[index].value = _spell.castingTime;
         sliderComponent[index].myCaster = casterPosition.gameObject;
-        // The handler is added; the bar clears it when it fires or halts.
+        // The handler is added to the halted bar, which clears it when it fires or halts.
         sliderComponent[index].OnSpellEvent += _event;
         sliderComponent[index].t.text = Localizations.instance.GetLocalText(_spell.nameKey, Localizations.TYPE.ACTIVE);
         index++;

@@ -111,13 +111,13 @@ public class SurtAbility : MonoBehaviour {
     }
     public bool Swift()
     {
-        // r is 1–99, so Swift returns true for 26–99, a 74/99 chance.
+        // r is 1–99, so Swift returns true for 26–99, a 74/99 chance; a miss shows the miss line.
         int r = Random.Range(1, 100);
         if (r > swiftValue)
         {
-            SayController.instance.SetPositionAbility(transform, Localizations.instance.GetSurtAbilityMiss());
             return true;
         }
+        SayController.instance.SetPositionAbility(transform, Localizations.instance.GetSurtAbilityMiss());
         return false;
     }
 }

@@ -251,6 +251,31 @@ public class RuleTests
     }
 
     [Fact]
+    public void AFourthCastTakesOverTheFirstBarAndDropsItsSpell_SurtSpeaksHisMissLineOnlyOnAMiss()
+    {
+        Continue(1, map: 4);
+        StoryFoeProperty caster = Spawn(Generator.jotunFoePrefabs[3], 1000);
+        int first = 0, fourth = 0;
+        CastingSliderController bars = CastingSliderController.instance;
+        bars.SpellCast(Spell.a_Charge, caster.transform, caster.offset, () => first++);
+        bars.SpellCast(Spell.a_Charge, caster.transform, caster.offset, () => { });
+        bars.SpellCast(Spell.a_Charge, caster.transform, caster.offset, () => { });
+        bars.SpellCast(Spell.a_Charge, caster.transform, caster.offset, () => fourth++);
+        Wait(1.2f);
+        Assert.Equal(1, fourth);
+        Assert.Equal(0, first);
+
+        StoryFoeProperty surt = Spawn(Generator.bosses[4], 100000);
+        for (int tap = 0; tap < 40; tap++)
+        {
+            SayController.instance.say.SetActive(false);
+            float health = surt.Health;
+            surt.GetDamage();
+            Assert.Equal(surt.Health == health, Shown("Say"));
+        }
+    }
+
+    [Fact]
     public void SnowyWolfCastsFreeze()
     {
         Continue(1, map: 3);
