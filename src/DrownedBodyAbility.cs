@@ -32,6 +32,8 @@ public class DrownedBodyAbility : MonoBehaviour
     {
         if (storyFoeProperty.State == StoryFoeProperty.STATE.USED)
         {
+            // Cleared before the loop starts, so a boss enabled again after its revive casts.
+            doNotSpell = false;
             spellCastRoll = StartCoroutine(SpellCastRoll());
             // Clears the flag so a newly enabled boss can revive again.
             isRevived = false;

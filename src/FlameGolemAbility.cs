@@ -28,11 +28,10 @@ public class FlameGolemAbility : MonoBehaviour
 
     private void OnRevenger()
     {
-        // Heals every foe except the one at TargetIndex. This assumes the golem itself is the
-        // current target when it is disabled.
+        // Heals every foe except the golem itself.
         for (int n = 0; n < StoryFoeGenerator.instance.currentFoeProperties.Count; n++)
         {
-            if (n == StoryFoeGenerator.instance.TargetIndex)
+            if (StoryFoeGenerator.instance.currentFoeProperties[n] == storyFoeProperty)
             {
                 continue;
             }

@@ -80,9 +80,8 @@ public class GiantFarmerAbility : MonoBehaviour, IHasActive
     {
         for (int n = 0; n < StoryFoeGenerator.instance.currentFoeProperties.Count; n++)
         {
-            // Skips the foe at TargetIndex, which is taken to be this boss, and heals every other
-            // foe.
-            if (n == StoryFoeGenerator.instance.TargetIndex)
+            // Skips this foe itself and heals every other foe.
+            if (StoryFoeGenerator.instance.currentFoeProperties[n] == storyFoeProperty)
             {
                 continue;
             }

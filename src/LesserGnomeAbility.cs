@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Casts nothing itself. When it is disabled, it heals every current foe except the targeted one.
+/// Casts nothing itself. When it is disabled, it heals every other current foe.
 /// </summary>
 public class LesserGnomeAbility : MonoBehaviour {
 
@@ -18,8 +18,8 @@ public class LesserGnomeAbility : MonoBehaviour {
     {
         for (int n = 0; n < StoryFoeGenerator.instance.currentFoeProperties.Count; n++)
         {
-            // Skips the foe at TargetIndex, not necessarily this gnome.
-            if (n == StoryFoeGenerator.instance.TargetIndex)
+            // Skips this gnome itself.
+            if (StoryFoeGenerator.instance.currentFoeProperties[n] == storyFoeProperty)
             {
                 continue;
             }

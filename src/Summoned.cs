@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Registers a summoned foe as soon as it is enabled, bypassing the pool state check.
+/// Registers a summoned foe as soon as it is enabled, bypassing the pool state check; a USED one
+/// registers itself in StoryFoeProperty.OnEnable.
 /// </summary>
 public class Summoned : MonoBehaviour
 {
@@ -13,6 +14,7 @@ public class Summoned : MonoBehaviour
 
     private void OnEnable()
     {
-        StoryFoeGenerator.instance.AddFoeProperty(property);
+        if (property.State != StoryFoeProperty.STATE.USED)
+            StoryFoeGenerator.instance.AddFoeProperty(property);
     }
 }
