@@ -664,8 +664,8 @@ public class Localizations : MonoBehaviour
         foeNames.Add(foe_DelfFencerName, "ダークエルフ検査");
         foeNames.Add(foe_DrownedBodyName, "溺れた体");
         foeNames.Add(foe_FrostHorseName, "ユニコーン");
-        foeNames.Add(foe_SnowManName, "霜オオカミ");
-        foeNames.Add(foe_SnowyWolfName, "イエティ");
+        foeNames.Add(foe_SnowManName, "イエティ");
+        foeNames.Add(foe_SnowyWolfName, "霜オオカミ");
         foeNames.Add(foe_TrollName, "トロール");
         foeNames.Add(foe_NidHoggName, "ニーズヘッグ");
         foeNames.Add(foe_WispName, "鬼火");
@@ -731,10 +731,10 @@ public class Localizations : MonoBehaviour
         uiHolder.Add(ui_class_int_ability_desc, "指定対象の注文をキャンセルします。");
 
 
-        uiHolder.Add(ui_click, "点击！");
+        uiHolder.Add(ui_click, "クリック！");
 
-        uiHolder.Add(ui_you_are_dead, "你已经死了。\n\n你的价值将被记住。");
-        uiHolder.Add(ui_revive_at, "您可以从当前地图的一楼开始。\n\n当前属性和货币被保留。 加强，再试一次。");
+        uiHolder.Add(ui_you_are_dead, "あなたは死にました。\n\nあなたの勇敢な功績は記憶されるでしょう。");
+        uiHolder.Add(ui_revive_at, "現在のマップの1階から始められます。\n\n現在の属性と通貨は保持されます。\n\nもっと強くなって、もう一度挑戦してください。");
         uiHolder.Add(ui_skip, "スキップ");
         uiHolder.Add(ui_physResist, "物理耐性：");
         uiHolder.Add(ui_elemResist, "元素抵抗力：");

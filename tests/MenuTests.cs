@@ -70,11 +70,15 @@ public class MenuTests
         Wait(5);
         Assert.Equal("新たなスタート", Text("menu_new_game"));
         Assert.Equal("Arial.ttf", Get<Text>("menu_new_game").font.name);
+        string[] deathKeys = { "ui_click", "ui_you_are_dead", "ui_revive_at" };
+        string[] japanese = System.Array.ConvertAll(deathKeys, key => Localizations.instance.GetLocalText(key, Localizations.TYPE.UI));
 
         Click("CN");
         Wait(5);
         Assert.Equal("新游戏", Text("menu_new_game"));
         Assert.Equal("Arial.ttf", Get<Text>("menu_quit").font.name);
+        for (int i = 0; i < deathKeys.Length; i++)
+            Assert.NotEqual(japanese[i], Localizations.instance.GetLocalText(deathKeys[i], Localizations.TYPE.UI));
 
         Click("KR");
         Wait(5);
