@@ -517,7 +517,9 @@ public class StoryFoeGenerator : MonoBehaviour
             currentWaves = 0;
             currentFoeProperties.Clear();
             currentBossProperties.Clear();
-            // Clearing only drops the references; earlier pooled objects are not destroyed here.
+            // The last realm's pooled objects are destroyed before their references are dropped.
+            foreach (GameObject foe in currentFoePool)
+                Destroy(foe);
             currentFoePool.Clear();      
             GetCurrentMap();
             poolCount = 0;

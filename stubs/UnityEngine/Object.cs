@@ -53,6 +53,30 @@ namespace UnityEngine
             return Engine.Instantiate(original as GameObject) as T;
         }
 
+        /// <summary>
+        /// A game object leaves the scene with its children at once (the engine waits for the
+        /// frame's end); components that were on get OnDisable first.
+        /// </summary>
+        public static void Destroy(Object obj)
+        {
+            var go = (GameObject)obj;
+            go.SetActive(false);
+            Forget(go);
+        }
+
+        static void Forget(GameObject go)
+        {
+            go.destroyed = true;
+            Engine.objects.Remove(go);
+            foreach (Component c in go.components)
+            {
+                c.destroyed = true;
+                Engine.components.Remove(c);
+            }
+            foreach (Transform child in go.transform)
+                Forget(child.gameObject);
+        }
+
         /// <summary>The active components of type T, in the order they were made.</summary>
         public static T[] FindObjectsOfType<T>() where T : Object
         {
