@@ -152,8 +152,9 @@ public class AudioBGM : MonoBehaviour
             volume -= Time.deltaTime * 0.25f;
             source.volume = volume;
         }
-        // Only the source volume is restored to 1. The volume field keeps its faded value.
+        // The source volume is restored to 1, and the volume field to its start for the next sting.
         source.volume = 1f;
+        volume = 0.75f;
     }
 
     public void PlayBossReveal()
