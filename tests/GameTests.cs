@@ -97,6 +97,11 @@ public class GameTests
     {
         Continue(1, map: 1);
         Click("StopAttack");
+        // The wave's casters are silenced, so no fourth cast takes the bash's bar over and drops it.
+        Until(() => GameManager.instance.IsStart, 10, "the wave");
+        foreach (StoryFoeProperty foe in Generator.currentFoeProperties)
+            if (foe.GetComponent<IHasActive>() is MonoBehaviour ability)
+                ability.enabled = false;
         Spawn(Generator.midgarFoePrefabs[3], 1000);
         string bash = Localizations.instance.GetLocalText("a_bear_bash", Localizations.TYPE.ACTIVE);
         Until(() => Array.Exists(CastingSliderController.instance.sliderComponent, c => c.gameObject.activeSelf && c.t.text == bash), 20, "the bash casting bar");
