@@ -102,14 +102,21 @@ public class GameTests
         foreach (StoryFoeProperty foe in Generator.currentFoeProperties)
             if (foe.GetComponent<IHasActive>() is MonoBehaviour ability)
                 ability.enabled = false;
-        Spawn(Generator.midgarFoePrefabs[3], 1000);
+        StoryFoeProperty bear = Spawn(Generator.midgarFoePrefabs[3], 1000);
         string bash = Localizations.instance.GetLocalText("a_bear_bash", Localizations.TYPE.ACTIVE);
-        Until(() => Array.Exists(CastingSliderController.instance.sliderComponent, c => c.gameObject.activeSelf && c.t.text == bash), 20, "the bash casting bar");
+        bool Bashing() => Array.Exists(CastingSliderController.instance.sliderComponent, c => c.gameObject.activeSelf && c.t.text == bash);
+        Until(Bashing, 20, "the bash casting bar");
         Until(() => Array.Exists(CastingObjectController.instance.casts, c => c.activeSelf), 5, "the projectile");
         Until(() => Shown("stun"), 10, "the stun on the hero");
         Assert.False(PlayerAttack.instance.playerAnimation.isPlaying);
         Until(() => !Shown("stun"), 3, "the stun's end");
         Assert.True(PlayerAttack.instance.playerAnimation.isPlaying);
+
+        // A bear whose ability is turned off, while it stays on the field, casts no more.
+        Until(() => !Bashing(), 5, "no bash bar");
+        bear.GetComponent<BearAbility>().enabled = false;
+        for (int i = 0; i < 100; i++, Wait(0.1f))
+            Assert.False(Bashing(), "a bash cast after the bear's ability was turned off");
     }
 
     [Fact]
