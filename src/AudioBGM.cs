@@ -98,7 +98,7 @@ public class AudioBGM : MonoBehaviour
         source.PlayOneShot(getDamageCrit, 0.5f);
     }
 
-    public void PlayAbiltiyUsed()
+    public void PlayAbilityUsed()
     {
         source.PlayOneShot(abilityUsed, 0.7f);
     }

@@ -69,7 +69,7 @@ public class CastingObjectHelper : MonoBehaviour
     public void DisableIt() {
         if (touch) {
             AudioBGM.instance.PlaySpellCanceled();
-            AudioBGM.instance.PlayAbiltiyUsed();
+            AudioBGM.instance.PlayAbilityUsed();
             PlayerAttack.instance.OnRage();
             touch = false;
             sprr.color = origin;

@@ -25,7 +25,7 @@ public class CastingSliderController : MonoBehaviour
 
         // A bar still counting down is halted first, so the spell it held is dropped.
         if (sliders[index].gameObject.activeSelf)
-            sliderComponent[index].Hault();
+            sliderComponent[index].Halt();
         sliders[index].gameObject.SetActive(true);
 
         // The bar sits above the caster at 2.25 times the offset.

@@ -21,7 +21,7 @@ public class CastingSliderOnEnable : MonoBehaviour
         if (myCaster.activeInHierarchy) {
             slider.value -= Time.deltaTime;
         } else {
-            Hault();
+            Halt();
         }
         // At zero, the spell fires once, then the handlers are cleared and the bar is pooled
         // again.
@@ -45,7 +45,7 @@ public class CastingSliderOnEnable : MonoBehaviour
     /// <summary>
     /// Resets the bar to 1/1 so a pooled bar is not left at zero.
     /// </summary>
-    public void Hault() {
+    public void Halt() {
         OnSpellEvent = null;
         slider.maxValue = 1;
         slider.value = 1;

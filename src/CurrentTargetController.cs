@@ -43,7 +43,7 @@ public class CurrentTargetController : MonoBehaviour
         {
             if (casting.sliders[i].gameObject.activeInHierarchy && casting.sliderComponent[i].myCaster.transform == target)
             {
-                casting.sliderComponent[i].Hault();
+                casting.sliderComponent[i].Halt();
             }
         }
     }

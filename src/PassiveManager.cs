@@ -71,7 +71,7 @@ public class PassiveManager : MonoBehaviour {
 
 	public void UseClassAbility() {
 		// Sound and message play for every class before the class-specific effect.
-		AudioBGM.instance.PlayAbiltiyUsed ();
+		AudioBGM.instance.PlayAbilityUsed ();
 		DialogueController.instance.SetPosition (Localizations.instance.GetLocalText ("d_ability_used", Localizations.TYPE.DIALOGUE));
 
 		switch (ks) {

@@ -36,7 +36,7 @@ public class PlayerAttack : MonoBehaviour {
         SetPlayerAttackSpeed(PrefManager.instance.StatGetAttackRate());
     }
 
-    public void PlyaerDead() {
+    public void PlayerDead() {
         status.SetActive(false);
         castings.SetActive(false);
         deadPanel.SetActive(true);

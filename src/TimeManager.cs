@@ -114,7 +114,7 @@ public class TimeManager : MonoBehaviour {
 
     public void TimeOut() {
         if (isDead) {
-            PlayerAttack.instance.PlyaerDead();
+            PlayerAttack.instance.PlayerDead();
         }
     }
 }
