@@ -45,7 +45,7 @@ public class AdsManager : MonoBehaviour
         if (result == ShowResult.Finished && ads == ADS.ADV_STAT)
         {
             PrefManager.instance.PlusRune(AdvStatReward);
-            FloatAdvStatController.instace.CheckAffordable();
+            FloatAdvStatController.instance.CheckAffordable();
             adButton.interactable = false;
         }
     }

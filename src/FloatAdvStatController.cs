@@ -8,7 +8,7 @@ using UnityEngine.UI;
 /// </summary>
 public class FloatAdvStatController : MonoBehaviour
 {
-    public static FloatAdvStatController instace;
+    public static FloatAdvStatController instance;
 
     private string _currentLevel;
 
@@ -20,8 +20,8 @@ public class FloatAdvStatController : MonoBehaviour
     {
         // Only the first instance becomes the shared reference; later copies keep running but are
         // never reachable through it.
-        if (instace == null) {
-            instace = this;
+        if (instance == null) {
+            instance = this;
         }
 
         // Localized prefix is cached once, so a language change while this object lives is not

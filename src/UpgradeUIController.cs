@@ -237,8 +237,8 @@ public class UpgradeUIController : MonoBehaviour
         PrefManager.instance.AdvUpgradeSetCritChance(PrefManager.UPGRADE_TYPE.ONE);
 
         // Update stat.
-        FloatAdvStatController.instace.UpdateCrit();
-        FloatAdvStatController.instace.SpendFreePoint();
+        FloatAdvStatController.instance.UpdateCrit();
+        FloatAdvStatController.instance.SpendFreePoint();
     }
     public void UpdateCritChanceUI()
     {
@@ -254,8 +254,8 @@ public class UpgradeUIController : MonoBehaviour
         PrefManager.instance.AdvUpgradeSetCullChance(PrefManager.UPGRADE_TYPE.ONE);
 
         // Update stat.
-        FloatAdvStatController.instace.UpdateCull();
-        FloatAdvStatController.instace.SpendFreePoint();
+        FloatAdvStatController.instance.UpdateCull();
+        FloatAdvStatController.instance.SpendFreePoint();
     }
     public void UpdateCullChanceUI()
     {
@@ -271,8 +271,8 @@ public class UpgradeUIController : MonoBehaviour
         PrefManager.instance.AdvUpgradeSetBoss(PrefManager.UPGRADE_TYPE.ONE);
 
         // Update stat.
-        FloatAdvStatController.instace.UpdateBoss();
-        FloatAdvStatController.instace.SpendFreePoint();
+        FloatAdvStatController.instance.UpdateBoss();
+        FloatAdvStatController.instance.SpendFreePoint();
     }
     public void UpdateBossUI()
     {
@@ -288,8 +288,8 @@ public class UpgradeUIController : MonoBehaviour
         PrefManager.instance.AdvUpgradeSetMultiChance(PrefManager.UPGRADE_TYPE.ONE);
 
         // Update stat.
-        FloatAdvStatController.instace.UpdateMulti();
-        FloatAdvStatController.instace.SpendFreePoint();
+        FloatAdvStatController.instance.UpdateMulti();
+        FloatAdvStatController.instance.SpendFreePoint();
     }
     public void UpdateMultiChanceUI()
     {
@@ -305,8 +305,8 @@ public class UpgradeUIController : MonoBehaviour
         PrefManager.instance.AdvUpgradeSetExtraTime(PrefManager.UPGRADE_TYPE.ONE);
 
         // Update stat.
-        FloatAdvStatController.instace.UpdateTime();
-        FloatAdvStatController.instace.SpendFreePoint();
+        FloatAdvStatController.instance.UpdateTime();
+        FloatAdvStatController.instance.SpendFreePoint();
     }
     public void UpdateExtraTimeUI()
     {
