@@ -407,7 +407,7 @@ public static class Scenes
 
         generator = Make<StoryFoeGenerator>("StoryFoeGenerator");
         generator.combatDialogue = combatDialogue.gameObject;
-        generator.floatUIChooseAdvSat = advPanel;
+        generator.floatUIChooseAdvStat = advPanel;
         generator.endingPanel = ending;
         generator.sliderObject = health.gameObject;
         generator.targetObject = target;

@@ -20,7 +20,7 @@ public class StoryFoeGenerator : MonoBehaviour
     private int playTimeSecond;
     public GameObject combatDialogue;
     public bool isGoingHelheim;
-    public GameObject floatUIChooseAdvSat;
+    public GameObject floatUIChooseAdvStat;
     public GameObject endingPanel;
 
     public static StoryFoeGenerator instance;
@@ -427,7 +427,7 @@ public class StoryFoeGenerator : MonoBehaviour
             yield return null;
         }
         PrefManager.instance.PlusRune(3);
-        floatUIChooseAdvSat.SetActive(true);
+        floatUIChooseAdvStat.SetActive(true);
         CharacterBatcher.instance.StartCoroutine("MoveToRight");
     }
     IEnumerator ShowBaldrDialogue()
@@ -497,7 +497,7 @@ public class StoryFoeGenerator : MonoBehaviour
         AudioBGM.instance.PlayTap();
         if(isGoingHelheim && emap == EMAP.MUSPEL)
         {
-            floatUIChooseAdvSat.SetActive(false);
+            floatUIChooseAdvStat.SetActive(false);
             emap = EMAP.HELL;
             currentLevel = 10;
             mapBackground.sprite = bgSprites[5];
@@ -512,7 +512,7 @@ public class StoryFoeGenerator : MonoBehaviour
         }
         else if (isBossing)
         {
-            floatUIChooseAdvSat.SetActive(false);
+            floatUIChooseAdvStat.SetActive(false);
             currentLevel = 0;
             currentWaves = 0;
             currentFoeProperties.Clear();
@@ -532,7 +532,7 @@ public class StoryFoeGenerator : MonoBehaviour
         {
             // The setter is used here so that the map slider follows the level.
             CurrentLevel++;
-            floatUIChooseAdvSat.SetActive(false);    
+            floatUIChooseAdvStat.SetActive(false);    
             SceneFader.instance.StartCoroutine("NextWave");
         }            
     }
@@ -629,7 +629,7 @@ public class StoryFoeGenerator : MonoBehaviour
         {
             currentWaves = 0;
             PrefManager.instance.PlusRune(1);
-            floatUIChooseAdvSat.SetActive(true);
+            floatUIChooseAdvStat.SetActive(true);
             TimeManager.instance.FullTimeUp();
             CharacterBatcher.instance.StartCoroutine("MoveToRight");
         }
