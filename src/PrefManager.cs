@@ -162,7 +162,7 @@ public class PrefManager : MonoBehaviour
     // Advanced stats, in percent except extra time (seconds).
     public float AdvStatGetCritChance() { return critChanceDefault + AdvUpgradeGetCritChance() * critChanceCoef; }
     public float AdvStatGetCullChance() { return cullChanceDefault + AdvUpgradeGetCullChance() * cullChanceCoef; }
-    public float AdvStatGetBossDmgModifer() { return bossDefault + AdvUpgradeGetBoss() * bossCoef; }
+    public float AdvStatGetBossDmgModifier() { return bossDefault + AdvUpgradeGetBoss() * bossCoef; }
     public float AdvStatGetMultiChance() { return AdvUpgradeGetMultiChance() * MultiStep; }
     public float AdvStatGetExtraTime() { return AdvUpgradeGetExtraTime() * ExtraTimeStep; }
 

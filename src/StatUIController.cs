@@ -154,7 +154,7 @@ public class StatUIController : MonoBehaviour
     /// </summary>
     public void UpdateBossUI()
     {
-        var boss = new StringBuilder(PrefManager.instance.AdvStatGetBossDmgModifer().ToString());
+        var boss = new StringBuilder(PrefManager.instance.AdvStatGetBossDmgModifier().ToString());
         t_AdvStat_Boss.text = boss.Append("%").ToString();
     }
 

@@ -234,7 +234,7 @@ public class StoryFoeProperty : MonoBehaviour
     void HealthHandlerBoss(float dmg, bool crit, bool isElem)
     {
         // Boss modifier is a percent bonus: modifier 20 turns 10 damage into 12 before any crit.
-        float bossAddedDmg = dmg + (((dmg) * (0.01f * PrefManager.instance.AdvStatGetBossDmgModifer())));
+        float bossAddedDmg = dmg + (((dmg) * (0.01f * PrefManager.instance.AdvStatGetBossDmgModifier())));
         float finalDmg;
 
         if (crit)

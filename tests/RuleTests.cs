@@ -44,10 +44,10 @@ public class RuleTests
         pm = PrefManager.instance;
         Assert.Equal(50f, pm.StatGetPhysDamage());
         Assert.Equal(62.5f, pm.StatGetElemDamage());
-        Assert.Equal(15f, pm.AdvStatGetBossDmgModifer());
+        Assert.Equal(15f, pm.AdvStatGetBossDmgModifier());
         pm.AdvUpgradeSetBoss(PrefManager.UPGRADE_TYPE.ONE);
         pm.AdvUpgradeSetCritChance(PrefManager.UPGRADE_TYPE.ONE);
-        Assert.Equal(15f + 2f, pm.AdvStatGetBossDmgModifer());
+        Assert.Equal(15f + 2f, pm.AdvStatGetBossDmgModifier());
         Assert.Equal(7.5f + 1.5f, pm.AdvStatGetCritChance());
     }
 
