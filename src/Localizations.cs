@@ -41,7 +41,7 @@ public class Localizations : MonoBehaviour
     /// Keyed tables that throw KeyNotFoundException on an unknown key. Each Fill method uses Add,
     /// so a key added twice in one fill throws ArgumentException.
     /// </summary>
-    private Dictionary<string, string> foeNames, mapNames, uiHolder, passiveNames, activeNames, dialgue;
+    private Dictionary<string, string> foeNames, mapNames, uiHolder, passiveNames, activeNames, dialogue;
     /// <summary>
     /// Random-pick pools. Each getter indexes with Random.Range(0, Count), so a pool with no
     /// entries throws instead of returning a default.
@@ -355,7 +355,7 @@ public class Localizations : MonoBehaviour
         uiHolder = new Dictionary<string, string>();
         passiveNames = new Dictionary<string, string>();
         activeNames = new Dictionary<string, string>();
-        dialgue = new Dictionary<string, string>();
+        dialogue = new Dictionary<string, string>();
         tips = new List<string>();
         loadings = new List<string>();
         banditHello = new List<string>();
@@ -396,7 +396,7 @@ public class Localizations : MonoBehaviour
         uiHolder.Clear();
         passiveNames.Clear();
         activeNames.Clear();
-        dialgue.Clear();
+        dialogue.Clear();
         tips.Clear();
         loadings.Clear();
         banditHello.Clear();
@@ -627,24 +627,24 @@ public class Localizations : MonoBehaviour
         baldrAbility.Add("私はあなたを癒すでしょう。");
         baldrAbility.Add("立って、ヘル。");
 
-        dialgue.Add(d_crit, "最大化被害！");
-        dialgue.Add(d_multi, "連続攻撃！");
-        dialgue.Add(d_rage, "攻撃速度増加！");
-        dialgue.Add(d_ability_used, "能力を使用！");
+        dialogue.Add(d_crit, "最大化被害！");
+        dialogue.Add(d_multi, "連続攻撃！");
+        dialogue.Add(d_rage, "攻撃速度増加！");
+        dialogue.Add(d_ability_used, "能力を使用！");
 
-        dialgue.Add(d_get_thorned, "可視被害を受けてい！");
-        dialgue.Add(d_dodged, "敵注文回避！");
-        dialgue.Add(d_cull, "即死！");
-        dialgue.Add(d_stunned, "硬直：行動不能");
-        dialgue.Add(d_frozen, "冷凍：行動不能、時間停止");
-        dialgue.Add(d_blinded, "失明：すべての攻撃を逃した");
-        dialgue.Add(d_hexed, "変異：行動不能");
-        dialgue.Add(d_threaten, "脅威：すべてのダメージ減少");
-        dialgue.Add(d_charged, "突撃：残り時間の減少");
-        dialgue.Add(d_burned, "画像：より速い時間の減少");
-        dialgue.Add(d_earthquake, "地震：硬直と時間の短縮");
-        dialgue.Add(d_plague, "疫病：より速い時間の減少");
-        dialgue.Add(d_uber_plague, "強化 疫病：より速い時間の減少");
+        dialogue.Add(d_get_thorned, "可視被害を受けてい！");
+        dialogue.Add(d_dodged, "敵注文回避！");
+        dialogue.Add(d_cull, "即死！");
+        dialogue.Add(d_stunned, "硬直：行動不能");
+        dialogue.Add(d_frozen, "冷凍：行動不能、時間停止");
+        dialogue.Add(d_blinded, "失明：すべての攻撃を逃した");
+        dialogue.Add(d_hexed, "変異：行動不能");
+        dialogue.Add(d_threaten, "脅威：すべてのダメージ減少");
+        dialogue.Add(d_charged, "突撃：残り時間の減少");
+        dialogue.Add(d_burned, "画像：より速い時間の減少");
+        dialogue.Add(d_earthquake, "地震：硬直と時間の短縮");
+        dialogue.Add(d_plague, "疫病：より速い時間の減少");
+        dialogue.Add(d_uber_plague, "強化 疫病：より速い時間の減少");
 
         foeNames.Add(foe_FoxName, "茶色のキツネ");
         foeNames.Add(foe_ChickName, "ひよこ");
@@ -1000,23 +1000,23 @@ public class Localizations : MonoBehaviour
         baldrAbility.Add("呃，我会医治你的。");
         baldrAbility.Add("站稳，Hel。");
 
-        dialgue.Add(d_crit, "最大化伤害！");
-        dialgue.Add(d_multi, "多重攻击！");
-        dialgue.Add(d_rage, "攻击加快！");
-        dialgue.Add(d_ability_used, "使用能力！");
-        dialgue.Add(d_get_thorned, "得到刺伤害！");
-        dialgue.Add(d_dodged, "避免订购！");
-        dialgue.Add(d_cull, "当场死亡！");
-        dialgue.Add(d_stunned, "眩晕：无法攻击");
-        dialgue.Add(d_frozen, "冻结：无法攻击，时间停止");
-        dialgue.Add(d_blinded, "盲目：错过了所有的攻击");
-        dialgue.Add(d_hexed, "变形：无法攻击");
-        dialgue.Add(d_threaten, "威胁：减少所有损失");
-        dialgue.Add(d_charged, "赶：减少剩下的时间");
-        dialgue.Add(d_burned, "烧伤：时间过的更快");
-        dialgue.Add(d_earthquake, "地震：减少时间，无法攻击");
-        dialgue.Add(d_plague, "瘟疫：时间越来越快");
-        dialgue.Add(d_uber_plague, "超级瘟疫：时间越来越快");
+        dialogue.Add(d_crit, "最大化伤害！");
+        dialogue.Add(d_multi, "多重攻击！");
+        dialogue.Add(d_rage, "攻击加快！");
+        dialogue.Add(d_ability_used, "使用能力！");
+        dialogue.Add(d_get_thorned, "得到刺伤害！");
+        dialogue.Add(d_dodged, "避免订购！");
+        dialogue.Add(d_cull, "当场死亡！");
+        dialogue.Add(d_stunned, "眩晕：无法攻击");
+        dialogue.Add(d_frozen, "冻结：无法攻击，时间停止");
+        dialogue.Add(d_blinded, "盲目：错过了所有的攻击");
+        dialogue.Add(d_hexed, "变形：无法攻击");
+        dialogue.Add(d_threaten, "威胁：减少所有损失");
+        dialogue.Add(d_charged, "赶：减少剩下的时间");
+        dialogue.Add(d_burned, "烧伤：时间过的更快");
+        dialogue.Add(d_earthquake, "地震：减少时间，无法攻击");
+        dialogue.Add(d_plague, "瘟疫：时间越来越快");
+        dialogue.Add(d_uber_plague, "超级瘟疫：时间越来越快");
 
         foeNames.Add(foe_FoxName, "狐狸");
         foeNames.Add(foe_ChickName, "小鸡");
@@ -1386,23 +1386,23 @@ public class Localizations : MonoBehaviour
         baldrDial.Add("무릎 꿇어라.");
         baldrDial.Add("난 죽은 자들의 여신, 헬이다! 날 여신으로 받들 준비는 되었겠지?");
 
-        dialgue.Add(d_crit, "극대화 피해!");
-        dialgue.Add(d_multi, "연속 공격!");
-        dialgue.Add(d_rage, "공격 속도 증가!");
-        dialgue.Add(d_ability_used, "고유 능력 사용!");
-        dialgue.Add(d_get_thorned, "가시 피해 받음!");
-        dialgue.Add(d_dodged, "적 주문 회피!");
-        dialgue.Add(d_cull, "즉사!");
-        dialgue.Add(d_stunned, "경직: 행동 불능");
-        dialgue.Add(d_frozen, "냉동: 행동 불능, 시간 정지");
-        dialgue.Add(d_blinded, "실명: 모든 공격 빗나감");
-        dialgue.Add(d_hexed, "변이: 행동 불능");
-        dialgue.Add(d_threaten, "위협: 모든 피해량 감소");
-        dialgue.Add(d_charged, "돌진: 남은 시간 감소");
-        dialgue.Add(d_burned, "화상: 더 빠른 시간 감소");
-        dialgue.Add(d_earthquake, "지진: 경직 및 시간 감소");
-        dialgue.Add(d_plague, "역병: 더 빠른 시간 감소");
-        dialgue.Add(d_uber_plague, "강화 역병: 더 빠른 시간 감소");
+        dialogue.Add(d_crit, "극대화 피해!");
+        dialogue.Add(d_multi, "연속 공격!");
+        dialogue.Add(d_rage, "공격 속도 증가!");
+        dialogue.Add(d_ability_used, "고유 능력 사용!");
+        dialogue.Add(d_get_thorned, "가시 피해 받음!");
+        dialogue.Add(d_dodged, "적 주문 회피!");
+        dialogue.Add(d_cull, "즉사!");
+        dialogue.Add(d_stunned, "경직: 행동 불능");
+        dialogue.Add(d_frozen, "냉동: 행동 불능, 시간 정지");
+        dialogue.Add(d_blinded, "실명: 모든 공격 빗나감");
+        dialogue.Add(d_hexed, "변이: 행동 불능");
+        dialogue.Add(d_threaten, "위협: 모든 피해량 감소");
+        dialogue.Add(d_charged, "돌진: 남은 시간 감소");
+        dialogue.Add(d_burned, "화상: 더 빠른 시간 감소");
+        dialogue.Add(d_earthquake, "지진: 경직 및 시간 감소");
+        dialogue.Add(d_plague, "역병: 더 빠른 시간 감소");
+        dialogue.Add(d_uber_plague, "강화 역병: 더 빠른 시간 감소");
 
         foeNames.Add(foe_FoxName, "갈색여우");
         foeNames.Add(foe_ChickName, "병아리");
@@ -1764,23 +1764,23 @@ public class Localizations : MonoBehaviour
         baldrAbility.Add("Hel, I'll protect you.");
         baldrAbility.Add("Stand firm, Hel.");
 
-        dialgue.Add(d_crit, "Critical hit!");
-        dialgue.Add(d_multi, "Multistrike!");
-        dialgue.Add(d_rage, "Attack rate increased!");
-        dialgue.Add(d_ability_used, "Ability used!");
-        dialgue.Add(d_get_thorned, "Get thorns damage!");
-        dialgue.Add(d_dodged, "Dodged a spell!");
-        dialgue.Add(d_cull, "Culling strike!");
-        dialgue.Add(d_stunned, "Stun: Unable to attack");
-        dialgue.Add(d_frozen, "Freeze: Unable to attack, time stops");
-        dialgue.Add(d_blinded, "Blind: Missed all attacks");
-        dialgue.Add(d_hexed, "Hex: Unable to attack");
-        dialgue.Add(d_threaten, "Threat: Debuff all damages");
-        dialgue.Add(d_charged, "Charge: Decrease time left");
-        dialgue.Add(d_burned, "Burn: Time goes faster");
-        dialgue.Add(d_earthquake, "Earthquake: Decrease time left, unable to attack");
-        dialgue.Add(d_plague, "Plague: Time goes faster");
-        dialgue.Add(d_uber_plague, "Uber Plague: Time goes faster");
+        dialogue.Add(d_crit, "Critical hit!");
+        dialogue.Add(d_multi, "Multistrike!");
+        dialogue.Add(d_rage, "Attack rate increased!");
+        dialogue.Add(d_ability_used, "Ability used!");
+        dialogue.Add(d_get_thorned, "Get thorns damage!");
+        dialogue.Add(d_dodged, "Dodged a spell!");
+        dialogue.Add(d_cull, "Culling strike!");
+        dialogue.Add(d_stunned, "Stun: Unable to attack");
+        dialogue.Add(d_frozen, "Freeze: Unable to attack, time stops");
+        dialogue.Add(d_blinded, "Blind: Missed all attacks");
+        dialogue.Add(d_hexed, "Hex: Unable to attack");
+        dialogue.Add(d_threaten, "Threat: Debuff all damages");
+        dialogue.Add(d_charged, "Charge: Decrease time left");
+        dialogue.Add(d_burned, "Burn: Time goes faster");
+        dialogue.Add(d_earthquake, "Earthquake: Decrease time left, unable to attack");
+        dialogue.Add(d_plague, "Plague: Time goes faster");
+        dialogue.Add(d_uber_plague, "Uber Plague: Time goes faster");
 
         foeNames.Add(foe_FoxName, "Fox");
         foeNames.Add(foe_ChickName, "Chick");
@@ -1990,7 +1990,7 @@ public class Localizations : MonoBehaviour
         else if (type == TYPE.ACTIVE)
             rtnStr = activeNames[key];
         else if (type == TYPE.DIALOGUE)
-            rtnStr = dialgue[key];
+            rtnStr = dialogue[key];
 
         return rtnStr;
     }
