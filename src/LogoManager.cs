@@ -14,9 +14,7 @@ public class LogoManager : MonoBehaviour
     {
         image = GetComponent<Image>();
 
-        int result = PrefManager.instance.GetLanguage();
-
-        if (result == (int)Localizations.LANGUAGE.KR)
+        if (PrefManager.instance.GetLanguage() == (int)Localizations.LANGUAGE.KR)
             image.sprite = logos[0];
         else
             image.sprite = logos[1];

@@ -679,7 +679,7 @@ public class StoryFoeGenerator : MonoBehaviour
     /// </summary>
     float EvaluateProgressPercentage()
     {
-        return currentProgression = (float)CurrentLevel / (float)currentStage.maxLevel;
+        return currentProgression = (float)CurrentLevel / currentStage.maxLevel;
     }
 
     void PutOriginPosition()

@@ -108,8 +108,7 @@ public class TimeManager : MonoBehaviour {
     public void LifeSteal(float _value) {
         // Each call restores 1.1% of the maximum; the argument is not used, so 100 seconds of max
         // gives 1.1 seconds per call.
-        float value = slider.maxValue * 0.011f;
-        slider.value += value;
+        slider.value += slider.maxValue * 0.011f;
     }
 
     public void TimeOut() {
