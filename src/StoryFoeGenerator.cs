@@ -579,21 +579,21 @@ public class StoryFoeGenerator : MonoBehaviour
         {
             return;
         }
-        GameObject tempAdded = Instantiate(bosses[1]);
+        GameObject mirror = Instantiate(bosses[1]);
         if(currentBossProperties.Count == 2)
         {
-            tempAdded.transform.position = Camera.main.ViewportToWorldPoint(new Vector3(UnityEngine.Random.Range(0.65f, 0.75f), 0.675f, 10));
+            mirror.transform.position = Camera.main.ViewportToWorldPoint(new Vector3(UnityEngine.Random.Range(0.65f, 0.75f), 0.675f, 10));
         }
         else if(currentBossProperties.Count == 3)
         {
-            tempAdded.transform.position = Camera.main.ViewportToWorldPoint(new Vector3(UnityEngine.Random.Range(0.65f, 0.75f), 0.5125f, 10));
+            mirror.transform.position = Camera.main.ViewportToWorldPoint(new Vector3(UnityEngine.Random.Range(0.65f, 0.75f), 0.5125f, 10));
         }
     }
 
     public void SpawnBaldr()
     {
-        GameObject temp = Instantiate(bosses[7]);
-        temp.transform.position = pos3For1;
+        GameObject baldr = Instantiate(bosses[7]);
+        baldr.transform.position = pos3For1;
     }
 
     IEnumerator BossWarning()
