@@ -12,7 +12,7 @@ public class Spell {
         /// This value is multiplied by each ability's random factor to get the delay before the
         /// next cast.
         /// </summary>
-        public float castingTime; //csting time
+        public float castingTime;
         public Spells(string _key, float t)
         {
             nameKey = _key;

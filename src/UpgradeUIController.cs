@@ -52,7 +52,7 @@ public class UpgradeUIController : MonoBehaviour
     /// </summary>
     private void Awake()
     {
-        // Single tone
+        // Singleton
         if (instance == null)
             instance = this;
 
@@ -118,7 +118,7 @@ public class UpgradeUIController : MonoBehaviour
     }
 
     /// <summary>
-    /// Upgrdae elem power.
+    /// Upgrade elem power.
     /// </summary>
     public void ClickElem(bool type)
     {
