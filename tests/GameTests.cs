@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 using static Play;
 
-/// <summary>Jobs 7 to 18: the game.</summary>
+/// <summary>The game.</summary>
 public class GameTests
 {
     static StoryFoeGenerator Generator

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using Xunit;
 using static Play;
 
-/// <summary>Jobs 1 to 6: the menu.</summary>
+/// <summary>The menu.</summary>
 public class MenuTests
 {
     [Fact]

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using Xunit;
 using static Play;
 
-/// <summary>The rules the jobs rest on: stats, the save, gold, damage, statuses and the story's lists.</summary>
+/// <summary>The rules the game rests on: stats, the save, gold, damage, statuses and the story's lists.</summary>
 public class RuleTests
 {
     static StoryFoeGenerator Generator
